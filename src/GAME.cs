@@ -1,0 +1,702 @@
+using UnityEngine;
+using UnityEngine.UI;
+/// <summary>
+/// Drives one round of the quiz: suma() draws a new addition, Update() places the correct sum on
+/// one of four buttons, and the touchbuton methods score or reset. Start() is reused to begin every
+/// round, so each correct answer restarts the countdown.
+/// </summary>
+public class GAME : MonoBehaviour
+{
+	private int num1;
+	private int num2;
+	private int num3;
+	private int num5;
+	/// <summary>
+	/// resul is the correct sum; suma2..suma5 are distractors derived from it, so every button
+	/// always shows a value near the answer.
+	/// </summary>
+	private int resul;
+	private int suma2;
+	private int suma3;
+	private int suma4;
+	private int suma5;
+	private int num6;
+	private int numon;
+	private int num4;
+
+	/// <summary>
+	/// Count of correct answers in the current streak, kept in 0..3: play() folds 4 back to 1, and
+	/// a wrong answer or timeout sets it to 0.
+	/// </summary>
+	private int awc;
+	private int points;
+	private int hipoint;
+	private int anima;
+	private int contani;
+
+	public GameObject balon1;
+	public GameObject balon2;
+	public GameObject balon3;
+
+	public AudioSource fuente3;
+	public AudioClip hit;
+	public AudioClip hit2;
+	public AudioClip hit3;
+
+	public GameObject particule;
+	public GameObject particule2;
+	public GameObject particule3;
+
+	public GameObject partiblue;
+	public GameObject partired;
+	public GameObject p_electric;
+	public GameObject p_rayo;
+	public GameObject p_X;
+	public GameObject p_X2;
+	public GameObject partimag1;
+	public GameObject partimag2;
+	public GameObject partimag3;
+	public GameObject partimag4;
+	public GameObject partimag5;
+	public GameObject partimag6;
+	public GameObject partired2;
+	public GameObject p_electric2;
+	public GameObject p_rayo2;
+
+	public AudioSource fuente2;
+	public AudioClip domi;
+
+	public AudioSource fuente;
+	public AudioClip apla1;
+	public AudioClip apla2;
+	public AudioClip apla3;
+	public AudioClip apla4;
+	public AudioClip apla5;
+	public AudioClip apla6;
+	public AudioClip apla7;
+	public AudioClip apla8;
+
+	public GameObject semaforo;
+	public GameObject second;
+	public GameObject hipoint2;
+	public GameObject hipoint3;
+
+	[SerializeField]
+	private Text text;
+	[SerializeField]
+	private Text text2;
+	[SerializeField]
+	private Text text3;
+	[SerializeField]
+	private Text text4;
+	[SerializeField]
+	private Text text5;
+	[SerializeField]
+	private Text pointext;
+	[SerializeField]
+	private Text hipointext;
+	[SerializeField]
+	private Text animotext;
+	[SerializeField]
+	private Text timertext;
+
+	public Animator cr7;
+	public GameObject imagen;
+	public GameObject pause;
+	public GameObject panel;
+
+	private float timef = 6f;
+
+	void Start()
+	{
+		// Replaces any Animator assigned in the Inspector with the one on this GameObject.
+		cr7 = GetComponent<Animator> ();
+		fuente2.clip = domi;
+		imagen.SetActive (false);
+		pause.SetActive (true);
+		// Every round gets 11 seconds; the 6 in the field initializer is always overwritten here
+		// before the first Update.
+		timef = 11f;
+		suma (); 
+		print ("num1    :" + num1);
+		clip1 ();
+		// Replays the hit sound for the streak just reached; with awc at 0 nothing plays.
+		hitPlay ();
+	}
+	void clip1(){
+		if (anima == 1 || anima == 2) {
+			fuente.clip = apla1;
+		}
+		if (anima == 3 || anima == 4) {
+			fuente.clip = apla2;
+		}
+		if (anima == 5 || anima == 6) {
+			fuente.clip = apla3;
+		}
+		if (anima == 7 || anima == 8) {
+			fuente.clip = apla4;
+		}
+		if (anima == 9 || anima == 10) {
+			fuente.clip = apla5;
+		}
+		if (anima == 11 || anima == 12) {
+			fuente.clip = apla6;
+		}
+		if (anima == 13 || anima == 14) {
+			fuente.clip = apla7;
+		}
+		if (anima == 15 || anima == 16) {
+			fuente.clip = apla8;
+		}
+	}
+	void Update(){
+		// num4 in 1..16 is split into four bands of four, one per button; the band holding resul
+		// must match the band tested in touchbuton..touchbuton4 or a correct tap is scored as
+		// wrong.
+		if (num4 <= 4) {
+			text2.text = string.Empty + resul;
+			text3.text = string.Empty + suma2;
+			text4.text = string.Empty + suma3;
+			text5.text = string.Empty + suma4;
+		}
+		// Uses suma5 rather than suma4 here, so each band shows a different set of three
+		// distractors.
+		if (num4 > 4 && num4 <= 8) {
+			text2.text = string.Empty + suma5;
+			text3.text = string.Empty + resul;
+			text4.text = string.Empty + suma2;
+			text5.text = string.Empty + suma3;
+		}
+		if (num4 > 8 && num4 <= 12) {
+			text2.text = string.Empty + suma3;
+			text3.text = string.Empty + suma4;
+			text4.text = string.Empty + resul;
+			text5.text = string.Empty + suma2;
+		}
+		if (num4 > 12 && num4 <= 16) {
+			text2.text = string.Empty + suma2;
+			text3.text = string.Empty + suma3;
+			text4.text = string.Empty + suma5;
+			text5.text = string.Empty + resul;
+		}
+		pointext.text = string.Empty + points;
+		hipointext.text = string.Empty + hipoint;
+		cambiacolor ();
+		contime ();
+		animos ();
+		parti ();
+		parti2 ();
+	}
+	/// <summary>
+	/// Draws a new question. Random.Range with ints excludes the upper bound: num1 is 1..10, num2
+	/// 1..15, num3 1..2, num4 and num6 1..16, anima 1..17.
+	/// </summary>
+	public void suma ()
+	{
+		num1 = Random.Range(1,11);
+		num2 = Random.Range(1,16);
+		num3 = Random.Range(1,3);
+		num4 = Random.Range(1,17);
+		num5 = Random.Range(4, 6);
+		num6 = Random.Range (1, 17);
+		anima = Random.Range (1, 18);
+		text.text = string.Empty + num1 + " + " + num2;
+		resul = num1 + num2;
+		// With num3 at least 1, suma2 and suma3 always differ from resul. Example: 7 + 5 = 12,
+		// num3 = 2 gives suma2 = 14, suma3 = 10, suma4 = 15, suma5 = 13.
+		suma2 = resul + num3;
+		suma3 = resul - num3; 
+		suma4 = suma2 + 1;
+		suma5 = resul + 1;
+	}
+
+	public void parti(){  
+		if (awc == 1) {
+			particule.SetActive (true);
+		} else {
+			particule.SetActive(false);
+		}
+
+		if (awc == 2) {
+			particule2.SetActive (true);
+		} else {
+			particule2.SetActive(false);
+		}
+		if (awc == 3) {
+			particule3.SetActive (true);
+		} else {
+			particule3.SetActive(false);
+		}
+	}
+	public void hitSound(){
+		// The ranges cover num1's full 1..10 range, so one of the three clips is always chosen.
+		if (num1 > 0 && num1 <= 3) {
+			fuente3.clip = hit;
+		}
+		if (num1 > 3 && num1 <= 6) {
+			fuente3.clip = hit2;
+		}
+		if (num1 > 6 && num1 < 11) {
+			fuente3.clip = hit3;
+		}
+	}
+	public void hitPlay(){
+		if (awc == 1) {
+			hitSound();
+			fuente3.Play ();
+		}
+		if (awc == 2) {
+			hitSound();
+			fuente3.Play ();
+		}
+		if (awc == 3) {
+			hitSound();
+			fuente3.Play ();
+		}
+	}
+	/// <summary>
+	/// Only effects whose anima case matches are switched; for anima 13..17 no effect is shown, and
+	/// an effect left on from an earlier anima value is not switched off here.
+	/// </summary>
+	public void parti2(){
+		if (anima == 1) { 
+			if (awc == 3) {
+				partiblue.SetActive (true);
+			} else {
+				partiblue.SetActive (false);
+			}
+		}
+		if (anima == 2) {
+			if (awc == 3) {
+				partired.SetActive (true);
+			} else {
+				partired.SetActive (false);
+			}
+		}
+		if (anima == 3) {
+			if (awc == 3) {
+				p_X.SetActive(true);
+				p_X2.SetActive (true);
+			} else {
+				p_X.SetActive(false);
+				p_X2.SetActive (false);
+			}
+		}
+		if (anima == 4) {
+			if (awc == 3) {
+				p_electric.SetActive (true);
+			} else {
+				p_electric.SetActive (false);
+			}
+		}
+		if (anima == 5) {
+			if (awc == 3) {
+				p_rayo.SetActive (true );
+			} else {
+				p_rayo.SetActive (false);
+			}
+		}
+		if (anima == 6) {
+			if (awc == 3) {
+				partimag1.SetActive (true);
+			} else {
+				partimag1.SetActive (false);
+			}
+		}
+		if (anima == 7) {
+			if (awc == 3) {
+				partimag2.SetActive (true);
+			} else {
+				partimag2.SetActive (false);
+			}
+		}
+		if (anima == 8) {
+			if (awc == 3) {
+				partimag3.SetActive (true);
+			} else {
+				partimag3.SetActive (false);
+			}
+		}
+		if (anima == 9) {
+			if (awc == 3) {
+				partimag6.SetActive (true);
+			} else {
+				partimag6.SetActive (false);
+			}
+		}
+		if (anima == 10) {
+			if (awc == 3) {
+				partimag4.SetActive (true);
+				partimag5.SetActive (true);
+			} else {
+				partimag4.SetActive (false);
+				partimag5.SetActive (false);
+			}
+		}
+		if (anima == 11) {
+			if (awc == 3) {
+				partired2.SetActive (true);
+			} else {
+				partired2.SetActive (false);
+			}
+		}
+		if (anima == 12) {
+			if (awc == 3) {
+				p_X2.SetActive (true);
+			} else {
+				p_X2.SetActive (false);
+			}
+		}
+	}
+	public void contime(){
+		timef -= Time.deltaTime;
+		timertext.text = string.Empty + (int)timef;
+		// Pausing sets timeScale to 0, which stops deltaTime, so this fires once when the integer
+		// part reaches 0, i.e. within the last second rather than at exactly zero.
+		if ((int)timef == 0) {
+			OnPause ();
+		}
+	}
+	public void OnPause2(){
+		panel.SetActive (true);
+		pause.SetActive (false);
+		Time.timeScale =0f;
+		fuente2.Pause ();
+		semaforo.SetActive (false);
+		second.SetActive (false);
+		hipoint2.SetActive (false);
+		hipoint3.SetActive (false);
+	}
+	public void OnUnPause2(){
+		panel.SetActive (false);
+		pause.SetActive (true);
+		Time.timeScale = 1f;
+		semaforo.SetActive (true);
+		second.SetActive (true);
+		hipoint2.SetActive (true);
+		hipoint3.SetActive (true);
+		if (awc == 3) {
+			fuente2.Play ();
+		}
+		if (awc == 0) {
+			fuente2.Pause ();
+		}
+		if (contani == 1) {
+			fuente2.Play ();
+		}
+	}
+
+	public void OnPause(){
+		imagen.SetActive (true);
+		pause.SetActive (false);
+		Time.timeScale =0f;
+		fuente2.Pause ();
+	}
+	/// <summary>
+	/// Starts a new round after the retry screen; Start() is called before the awc checks, so they
+	/// see the streak as it was when play paused.
+	/// </summary>
+	public void OnUnPause(){
+		imagen.SetActive (false);
+		pause.SetActive (false);
+		Time.timeScale = 1f;
+		Start ();
+		if (awc == 3) {
+			fuente2.Play ();
+			// Resets a completed streak of three to 0 so the next round starts with no balls lit.
+			awc = awc - 3;
+			fuente3.Pause ();
+		}
+		if (awc == 0) {
+			fuente2.Pause ();
+			fuente3.Play ();
+			if (numon == 1) {
+				fuente3.Pause ();
+			}
+		}  else {
+			fuente3.Pause ();
+		}
+		if (contani == 1) {
+			fuente2.Play ();
+		}
+		if (awc == 2) {
+			fuente3.Pause ();
+		}
+		if (awc == 1) {
+			fuente3.Pause ();
+		}
+	}
+	/// <summary>
+	/// Balls light cumulatively: awc 1 shows one ball, 2 shows two, 3 shows three.
+	/// </summary>
+	public void cambiacolor(){
+		if (awc == 1 || awc == 2 || awc == 3) {
+			balon1.SetActive (true);
+		} else {
+			balon1.SetActive (false);
+		}
+		if (awc == 2 || awc == 3) {
+			balon2.SetActive (true);
+		} else {
+			balon2.SetActive (false);
+		}
+		if (awc == 3) {
+			balon3.SetActive (true);
+		} else {
+			balon3.SetActive (false);
+		}
+		if (awc == 0) {
+			balon1.SetActive (false);
+			balon2.SetActive (false);
+			balon3.SetActive (false);
+		}
+	}
+	public void parar_sonido_domi()
+	{
+		fuente2.Pause ();
+	}
+
+	/// <summary>
+	/// A correct tap adds to the streak and 50 points, then Start() draws the next question and
+	/// resets the timer; a wrong tap clears streak and score and shows the retry screen.
+	/// </summary>
+	public void touchbuton(){
+		if (num4 <= 4) {
+			awc++;
+			// Must run after awc++ so the third correct answer in a row sees awc == 3.
+			play (cr7);
+			points = points + 50;
+			highscore ();
+			Start ();
+			numon = 1;
+		} else {
+			awc = 0;
+			points = 0;
+			OnPause ();
+		}
+	}
+	public void touchbuton2(){
+		if (num4 > 4 && num4 <= 8) {
+			awc++;
+			play (cr7);
+			points = points + 50;
+			highscore ();
+			Start ();
+			numon = 1;
+		} else {
+			awc = 0;
+			points = 0;
+			OnPause ();
+		}
+	}
+	public void touchbuton3(){
+		if (num4 > 8 && num4 <= 12) {
+			awc++;
+			play (cr7);
+			points = points + 50;
+			highscore ();
+			Start ();
+			numon = 1;
+		} else {
+			awc = 0;
+			points = 0;
+			OnPause ();
+		}
+	}
+	public void touchbuton4(){
+		if (num4 > 12 && num4 <= 16) {
+			awc++;
+			play (cr7);
+			points = points + 50;
+			highscore ();
+			Start ();
+			numon = 1;
+		} else {
+			awc = 0;
+			points = 0;
+			OnPause ();
+		}
+	}
+	
+	/// <summary>
+	/// The trick animation and music play only on the third correct answer; anima 17 has an
+	/// animation but clip1 leaves fuente.clip as it was for that case.
+	/// </summary>
+	public void play(Animator cr7){
+		if ((awc == 3) && anima == 1) {
+			cr7.Play ("Alpecho", -1, 0.0f);
+			// fuente.clip was set by clip1 from the previous anima, since suma() draws the new
+			// anima only after this call.
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 2) {
+			cr7.Play ("Balance", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 3) {
+			cr7.Play ("Botederecho", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 4) {
+			cr7.Play ("Doblemundo", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 5) {
+			cr7.Play ("Xtremoderecho", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 6) {
+			cr7.Play ("Levantaderecho", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 7) {
+			cr7.Play ("Entrepierna", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 8) {
+			cr7.Play ("Zigzag", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 9) {
+			cr7.Play ("Xtremoizqui", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 10) {
+			cr7.Play ("Latigo", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 11) {
+			cr7.Play ("Botevuelta", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 12) {
+			cr7.Play ("Alacabeza", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 13) {
+			cr7.Play ("Golpemedio", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 14) {
+			cr7.Play ("Hombro", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 15) {
+			cr7.Play ("Jorobiña", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 16) {
+			cr7.Play ("Oreja", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		if ((awc == 3) && anima == 17) {
+			cr7.Play ("Vueltamundo", -1, 0.0f);
+			fuente.Play ();
+			fuente2.Play ();
+			contani = 1;
+		}
+		// A fourth correct answer wraps the streak to 1 so the ball count and trick cycle repeat
+		// every three answers.
+		if (awc == 4) {
+			awc = awc - 3;
+		}
+	}
+	/// <summary>
+	/// hipoint only ever moves in steps of 50, matching each correct answer's points, so it follows
+	/// the score while the score is above it.
+	/// </summary>
+	public void highscore(){
+		if (points == 0) {
+			hipoint = hipoint + 50;
+		}
+		if (points>hipoint){
+			hipoint = hipoint + 50;
+		}else {
+			hipoint = hipoint;
+		}
+	}
+	public void animos(){
+		// Values 1..8 give Spanish messages and 9..16 English ones; num6 is drawn over 1..16, so
+		// every value shows a message.
+		if (num6 == 1) {
+			animotext.text = "NO TE DETENGAS";
+		}
+		if (num6 == 2) {
+			animotext.text = "INTENTALO UNA VEZ MAS";
+		}
+		if (num6 == 3) {
+			animotext.text = "ALCANZA TU OBJETIVO";
+		}
+		if (num6 == 4) {
+			animotext.text = "¡ DALE DALE !";
+		}
+		if (num6 == 5) {
+			animotext.text = "NO TE CONFORMES";
+		}
+		if (num6 == 6) {
+			animotext.text = "VAMOS ...";
+		}
+		if (num6 == 7) {
+			animotext.text = "SIGUE ADELANTE";
+		}
+		if (num6 == 8) {
+			animotext.text = "GANA LA COPA";
+		}
+		if (num6 == 9) {
+			animotext.text = "DO NOT STOP";
+		}
+		if (num6 == 10) {
+			animotext.text = "TRY IT ONE MORE TIME";
+		}
+		if (num6 == 11) {
+			animotext.text = "REACH YOUR GOAL";
+		}
+		if (num6 == 12) {
+			animotext.text = "¡ GO AHEAD !";
+		}
+		if (num6 == 13) {
+			animotext.text = "DO NOT CONFORM";
+		}
+		if (num6 == 14) {
+			animotext.text = "COME ON ...";
+		}
+		if (num6 == 15) {
+			animotext.text = "KEEP GOING";
+		}
+		if (num6 == 16) {
+			animotext.text = "WIN THE CUP";
+		}
+	}
+}

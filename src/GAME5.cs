@@ -1,0 +1,988 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Runs one subtraction round per frame loop: a new problem comes from resta, the four buttons map
+/// to answer slots by num4, and awc counts the streak of right answers from 0 to 3.
+/// </summary>
+public class GAME5 : MonoBehaviour
+{
+    private int num1;
+    private int num2;
+    private int num3;
+    private int num5;
+    private int resul;
+    private int suma2;
+    private int suma3;
+    private int suma4;
+    private int suma5;
+    private int num6;
+    private int numon;
+    private int num4;
+    private int awc;
+    private int points;
+    private int hipoint;
+    private int anima;
+    private int contani;
+
+    public GameObject balon1;
+    public GameObject balon2;
+    public GameObject balon3;
+
+    public AudioSource fuente3;
+    public AudioClip hit;
+    public AudioClip hit2;
+    public AudioClip hit3;
+
+    public GameObject particule;
+    public GameObject particule2;
+    public GameObject particule3;
+
+    public GameObject partiblue;
+    public GameObject partired;
+    public GameObject p_electric;
+    public GameObject p_rayo;
+    public GameObject p_X;
+    public GameObject p_X2;
+
+    public GameObject partimag1;
+    public GameObject partimag2;
+    public GameObject partimag3;
+    public GameObject partimag4;
+    public GameObject partimag5;
+    public GameObject partimag6;
+
+    public GameObject partired2;
+    public GameObject p_electric2;
+    public GameObject p_rayo2;
+
+    public AudioSource fuente2;
+    public AudioClip domi;
+
+    public AudioSource fuente;
+    public AudioClip apla1;
+    public AudioClip apla2;
+    public AudioClip apla3;
+    public AudioClip apla4;
+    public AudioClip apla5;
+    public AudioClip apla6;
+    public AudioClip apla7;
+    public AudioClip apla8;
+
+    public GameObject semaforo;
+    public GameObject second;
+    public GameObject hipoint2;
+    public GameObject hipoint3;
+
+    [SerializeField]
+    private Text text;
+
+    [SerializeField]
+    private Text text2;
+
+    [SerializeField]
+    private Text text3;
+
+    [SerializeField]
+    private Text text4;
+
+    [SerializeField]
+    private Text text5;
+
+    [SerializeField]
+    private Text pointext;
+
+    [SerializeField]
+    private Text hipointext;
+
+    [SerializeField]
+    private Text animotext;
+
+    [SerializeField]
+    private Text timertext;
+
+    private float timef = 6f;
+    public Animator cr7;
+
+    public GameObject imagen;
+    public GameObject pause;
+    public GameObject panel;
+
+    private void Start()
+    {
+        cr7 = this.GetComponent<Animator>();
+        fuente2.clip = domi;
+        imagen.SetActive(false);
+        pause.SetActive(true);
+        // This overrides the field's default of 6, so every round, including the first, starts
+        // with 9 seconds.
+        timef = 9f;
+        balon1.SetActive(false);
+        balon2.SetActive(false);
+        balon3.SetActive(false);
+        resta();
+        clip1();
+        hitPlay();
+    }
+
+    private void clip1()
+    {
+        // anima 17 matches none of these ranges, so fuente keeps whichever clip was set last.
+        if (anima > 0 && anima < 3)
+        {
+            fuente.clip = apla1;
+        }
+
+        if (anima > 2 && anima < 5)
+        {
+            fuente.clip = apla2;
+        }
+
+        if (anima > 4 && anima < 7)
+        {
+            fuente.clip = apla3;
+        }
+
+        if (anima > 6 && anima < 9)
+        {
+            fuente.clip = apla4;
+        }
+
+        if (anima > 8 && anima < 11)
+        {
+            fuente.clip = apla5;
+        }
+
+        if (anima > 10 && anima < 13)
+        {
+            fuente.clip = apla6;
+        }
+
+        if (anima > 12 && anima < 15)
+        {
+            fuente.clip = apla7;
+        }
+
+        if (anima > 14 && anima < 17)
+        {
+            fuente.clip = apla8;
+        }
+
+    }
+
+    private void Update()
+    {
+        // num4 runs from 1 to 16, and each block of four puts resul in a different slot: text2 for
+        // 1 to 4, text3 for 5 to 8, text4 for 9 to 12, and text5 for 13 to 16. Each touchbuton
+        // checks the same range, so the two must be kept in step.
+        if (num4 <= 4)
+        {
+            text2.text = string.Empty + resul;
+            text3.text = string.Empty + suma2;
+            text4.text = string.Empty + suma3;
+            text5.text = string.Empty + suma4;
+        }
+
+        if (num4 > 4 && num4 <= 8)
+        {
+            text2.text = string.Empty + suma5;
+            text3.text = string.Empty + resul;
+            text4.text = string.Empty + suma2;
+            text5.text = string.Empty + suma3;
+
+        }
+
+        if (num4 > 8 && num4 <= 12)
+        {
+            text2.text = string.Empty + suma3;
+            text3.text = string.Empty + suma4;
+            text4.text = string.Empty + resul;
+            text5.text = string.Empty + suma2;
+
+        }
+
+        if (num4 > 12 && num4 <= 16)
+        {
+            text2.text = string.Empty + suma2;
+            text3.text = string.Empty + suma3;
+            text4.text = string.Empty + suma5;
+            text5.text = string.Empty + resul;
+        }
+
+        pointext.text = string.Empty + points;
+        hipointext.text = string.Empty + hipoint;
+        cambiacolor();
+        contime();
+        animos();
+        parti();
+        parti2();
+
+    }
+
+    public void resta()
+    {
+        num1 = UnityEngine.Random.Range(1, 21);
+        num2 = UnityEngine.Random.Range(4, 10);
+        num3 = UnityEngine.Random.Range(1, 3);
+        num4 = UnityEngine.Random.Range(1, 17);
+        num5 = UnityEngine.Random.Range(4, 6);
+        // num6 is drawn from 1 to 4, so animos only ever shows the first four messages.
+        num6 = UnityEngine.Random.Range(1, 5);
+        // anima is drawn from 1 to 17, and the same value selects the trick animation, the
+        // applause clip and the trick particles.
+        anima = UnityEngine.Random.Range(1, 18);
+
+
+        // When num1 equals num2, neither branch runs, so resul and the problem text keep their
+        // values from the previous round. num1 ranges from 1 to 20 and num2 from 4 to 9.
+        if (num1 > num2)
+        {
+            text.text = string.Empty + num1 + "  -  " + num2;
+            resul = num1 - num2;
+        }
+        if (num2 > num1)
+        {
+            text.text = string.Empty + num2 + "  -  " + num1;
+            resul = num2 - num1;
+        }
+
+        // The wrong answers are built near the right one. For example, resul 7 with num3 2 gives
+        // 9, 5, 10 and 8. suma3 can go below zero when resul is smaller than num3.
+        suma2 = resul + num3;
+        suma3 = resul - num3;
+        suma4 = suma2 + 1;
+        suma5 = resul + 1;
+    }
+
+    public void parti()
+    {
+        if (awc == 1)
+        {
+            particule.SetActive(true);
+        }
+        else
+        {
+            particule.SetActive(false);
+        }
+
+        if (awc == 2)
+        {
+            particule2.SetActive(true);
+        }
+        else
+        {
+            particule2.SetActive(false);
+        }
+
+        if (awc == 3)
+        {
+            particule3.SetActive(true);
+        }
+        else
+        {
+            particule3.SetActive(false);
+        }
+    }
+
+    public void hitSound()
+    {
+        // num1 only ranges from 1 to 20, so exactly one clip is always chosen.
+        if (num1 > 0 && num1 <= 7)
+        {
+            fuente3.clip = hit;
+        }
+
+        if (num1 > 7 && num1 <= 14)
+        {
+            fuente3.clip = hit2;
+        }
+
+        if (num1 > 14 && num1 < 21)
+        {
+            fuente3.clip = hit3;
+        }
+    }
+
+    public void hitPlay()
+    {
+        if (awc == 1)
+        {
+            hitSound();
+            fuente3.Play();
+        }
+
+        if (awc == 2)
+        {
+            hitSound();
+            fuente3.Play();
+        }
+
+        if (awc == 3)
+        {
+            hitSound();
+            fuente3.Play();
+        }
+    }
+
+
+    public void parti2()
+    {
+        // Only anima from 3 to 14 have trick particles. An effect switches off only when the same
+        // anima comes up again with awc below 3, so an effect from an earlier trick can stay
+        // active.
+        if (anima == 3)
+        {
+            if (awc == 3)
+            {
+                partiblue.SetActive(true);
+            }
+            else
+            {
+                partiblue.SetActive(false);
+            }
+        }
+
+        if (anima == 4)
+        {
+            if (awc == 3)
+            {
+                partired.SetActive(true);
+            }
+            else
+            {
+                partired.SetActive(false);
+            }
+        }
+
+        if (anima == 5)
+        {
+            if (awc == 3)
+            {
+                p_X.SetActive(true);
+                p_X2.SetActive(true);
+
+            }
+            else
+            {
+                p_X.SetActive(false);
+                p_X2.SetActive(false);
+            }
+        }
+
+        if (anima == 6)
+        {
+            if (awc == 3)
+            {
+                p_electric.SetActive(true);
+            }
+            else
+            {
+                p_electric.SetActive(false);
+            }
+        }
+
+        if (anima == 7)
+        {
+            if (awc == 3)
+            {
+                p_rayo.SetActive(true);
+            }
+            else
+            {
+                p_rayo.SetActive(false);
+            }
+        }
+
+        if (anima == 8)
+        {
+            if (awc == 3)
+            {
+                partimag1.SetActive(true);
+            }
+            else
+            {
+                partimag1.SetActive(false);
+            }
+        }
+
+        if (anima == 9)
+        {
+            if (awc == 3)
+            {
+                partimag2.SetActive(true);
+            }
+            else
+            {
+                partimag2.SetActive(false);
+            }
+        }
+
+        if (anima == 10)
+        {
+            if (awc == 3)
+            {
+                partimag6.SetActive(true);
+
+            }
+            else
+            {
+                partimag6.SetActive(false);
+            }
+        }
+
+        if (anima == 11)
+        {
+            if (awc == 3)
+            {
+                partimag3.SetActive(true);
+            }
+            else
+            {
+                partimag3.SetActive(false);
+            }
+        }
+
+        if (anima == 12)
+        {
+            if (awc == 3)
+            {
+                partimag4.SetActive(true);
+                partimag5.SetActive(true);
+
+            }
+            else
+            {
+                partimag4.SetActive(false);
+                partimag5.SetActive(false);
+            }
+        }
+
+        if (anima == 13)
+        {
+            if (awc == 3)
+            {
+                partired2.SetActive(true);
+            }
+            else
+            {
+                partired2.SetActive(false);
+            }
+        }
+
+        if (anima == 14)
+        {
+            if (awc == 3)
+            {
+                // p_X2 is shared with anima 5, so either value can switch it on or off.
+                p_X2.SetActive(true);
+            }
+            else
+            {
+                p_X2.SetActive(false);
+            }
+        }
+    }
+
+    public void parar_sonido_domi()
+    {
+        fuente2.Pause();
+    }
+
+    public void contime()
+    {
+        timef -= Time.deltaTime;
+        timertext.text = string.Empty + (int)timef;
+
+        // The cast truncates toward zero, so the pause fires once less than one second remains,
+        // while the display already shows 0.
+        if ((int)timef == 0)
+        {
+            OnPause();
+        }
+
+    }
+
+    public void OnPause2()
+    {
+        panel.SetActive(true);
+        pause.SetActive(false);
+        // Because timeScale is 0, deltaTime stays 0 and contime stops counting down until the game
+        // is unpaused.
+        Time.timeScale = 0f;
+        fuente2.Pause();
+
+        semaforo.SetActive(false);
+        second.SetActive(false);
+        hipoint2.SetActive(false);
+        hipoint3.SetActive(false);
+    }
+
+    public void OnUnPause2()
+    {
+        panel.SetActive(false);
+        pause.SetActive(true);
+        Time.timeScale = 1f;
+
+        semaforo.SetActive(true);
+        second.SetActive(true);
+        hipoint2.SetActive(true);
+        hipoint3.SetActive(true);
+
+        if (awc == 3)
+        {
+            fuente2.Play();
+        }
+
+        if (awc == 0)
+        {
+            fuente2.Pause();
+        }
+        // contani is set to 1 by the first trick and never cleared, so from then on the domi track
+        // resumes on every unpause.
+        if (contani == 1)
+        {
+            fuente2.Play();
+        }
+    }
+
+    public void OnPause()
+    {
+
+        imagen.SetActive(true);
+        pause.SetActive(false);
+        Time.timeScale = 0f;
+        fuente2.Pause();
+    }
+
+    public void OnUnPause()
+    {
+
+        imagen.SetActive(false);
+        pause.SetActive(false);
+        Time.timeScale = 1f;
+
+
+        // Start is reused as the per-round reset: it draws a new problem, resets the timer to 9
+        // and hides the streak balloons until the next Update redraws them from awc.
+        Start();
+
+
+        if (awc == 3)
+        {
+            fuente2.Play();
+            // A full streak is spent here, so the next round starts with an empty streak and the
+            // trick sound only plays once.
+            awc = awc - 3;
+            fuente3.Pause();
+        }
+
+        // Because awc was already lowered from 3 to 0 above, this branch also runs right after a
+        // trick. The else branch mutes the hit sound whenever a streak is still in progress.
+        if (awc == 0)
+        {
+            fuente2.Pause();
+            fuente3.Play();
+
+            if (numon == 1)
+            {
+                fuente3.Pause();
+            }
+        }
+        else
+        {
+            fuente3.Pause();
+        }
+
+        if (contani == 1)
+        {
+            fuente2.Play();
+        }
+
+        if (awc == 2)
+        {
+            fuente3.Pause();
+        }
+
+        if (awc == 1)
+        {
+            fuente3.Pause();
+        }
+
+    }
+    public void cambiacolor()
+    {
+        if (awc == 1 || awc == 2 || awc == 3)
+        {
+            balon1.SetActive(true);
+        }
+        else
+        {
+            balon1.SetActive(false);
+        }
+
+        if (awc == 2 || awc == 3)
+        {
+            balon2.SetActive(true);
+        }
+        else
+        {
+            balon2.SetActive(false);
+        }
+
+        if (awc == 3)
+        {
+            balon3.SetActive(true);
+        }
+
+        else
+        {
+            balon3.SetActive(false);
+        }
+
+        if (awc == 0)
+        {
+            balon1.SetActive(false);
+            balon2.SetActive(false);
+            balon3.SetActive(false);
+        }
+
+    }
+
+    public void touchbuton()
+    {
+
+
+        if (num4 <= 4)
+        {
+            awc++;
+            play(cr7);
+            points = points + 50;
+            highscore();
+            Start();
+            // numon stays 1 after the first right answer and is never cleared, so OnUnPause keeps
+            // the hit sound muted after a loss from then on.
+            numon = 1;
+
+        }
+        else
+        {
+            // A wrong button resets both the streak and the score, then pauses like a timeout.
+            awc = 0;
+            points = 0;
+            OnPause();
+        }
+    }
+
+    public void touchbuton2()
+    {
+
+        if (num4 > 4 && num4 <= 8)
+        {
+            awc++;
+            play(cr7);
+            points = points + 50;
+            highscore();
+            Start();
+            numon = 1;
+
+        }
+        else
+        {
+            awc = 0;
+            points = 0;
+            OnPause();
+        }
+    }
+
+    public void touchbuton3()
+    {
+
+        if (num4 > 8 && num4 <= 12)
+        {
+            awc++;
+            play(cr7);
+            points = points + 50;
+            highscore();
+            Start();
+            numon = 1;
+
+        }
+        else
+        {
+            awc = 0;
+            points = 0;
+            OnPause();
+        }
+    }
+
+    public void touchbuton4()
+    {
+
+        if (num4 > 12 && num4 <= 16)
+        {
+            awc++;
+            play(cr7);
+            points = points + 50;
+            highscore();
+            Start();
+            numon = 1;
+
+        }
+        else
+        {
+            awc = 0;
+            points = 0;
+            OnPause();
+        }
+    }
+
+    public void play(Animator cr7)
+    {
+        // A trick plays only on the answer that lifts awc to exactly 3; anima is drawn from 1 to
+        // 17 in resta, so every value has a matching animation state.
+        if (awc == 3 && anima == 1)
+        {
+            // Layer -1 and normalized time 0 restart the state from the beginning even if it is
+            // already playing.
+            cr7.Play("Alpecho", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 2)
+        {
+            cr7.Play("Balance", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 3)
+        {
+            cr7.Play("Botederecho", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 4)
+        {
+            cr7.Play("Doblemundo", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 5)
+        {
+            cr7.Play("Xtremoderecho", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 6)
+        {
+            cr7.Play("Levantaderecho", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 7)
+        {
+            cr7.Play("Entrepierna", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 8)
+        {
+            cr7.Play("Zigzag", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 9)
+        {
+            cr7.Play("Xtremoizqui", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 10)
+        {
+            cr7.Play("Latigo", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 11)
+        {
+            cr7.Play("Botevuelta", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 12)
+        {
+            cr7.Play("Alacabeza", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 13)
+        {
+            cr7.Play("Golpemedio", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 14)
+        {
+            cr7.Play("Hombro", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 15)
+        {
+            cr7.Play("Jorobiña", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        if (awc == 3 && anima == 16)
+        {
+            cr7.Play("Oreja", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+
+        }
+
+        if (awc == 3 && anima == 17)
+        {
+            cr7.Play("Vueltamundo", -1, 0f);
+            fuente.Play();
+            fuente2.Play();
+            contani = 1;
+        }
+
+        // After a full streak, a fourth right answer brings awc back to 1, so the streak restarts
+        // at one balloon rather than zero.
+        if (awc == 4)
+        {
+            awc = awc - 3;
+        }
+    }
+
+    public void highscore()
+    {
+        // A score of 0 never occurs here, since highscore only runs after 50 has been added. Past
+        // the old best, hipoint grows in steps of 50, which keeps it equal to points.
+        if (points == 0)
+        {
+            hipoint = hipoint + 50;
+        }
+        if (points > hipoint)
+        {
+            hipoint = hipoint + 50;
+        }
+    }
+
+    public void animos()
+    {
+        if (num6 == 1)
+        {
+            animotext.text = "NO TE DETENGAS";
+        }
+
+        if (num6 == 2)
+        {
+            animotext.text = "INTENTALO UNA VEZ MAS";
+        }
+
+        if (num6 == 3)
+        {
+            animotext.text = "ALCANZA TU OBJETIVO";
+        }
+
+        if (num6 == 4)
+        {
+            animotext.text = "¡ DALE DALE !";
+        }
+
+        if (num6 == 5)
+        {
+            animotext.text = "NO TE CONFORMES";
+        }
+
+        if (num6 == 6)
+        {
+            animotext.text = "VAMOS ...";
+        }
+
+        if (num6 == 7)
+        {
+            animotext.text = "SIGUE ADELANTE";
+        }
+
+        if (num6 == 8)
+        {
+            animotext.text = "GANA LA COPA";
+        }
+
+        if (num6 == 9)
+        {
+            animotext.text = "DO NOT STOP";
+        }
+
+        if (num6 == 10)
+        {
+            animotext.text = "TRY IT ONE MORE TIME";
+        }
+
+        if (num6 == 11)
+        {
+            animotext.text = "REACH YOUR GOAL";
+        }
+
+        if (num6 == 12)
+        {
+            animotext.text = "¡ GO AHEAD !";
+        }
+
+        if (num6 == 13)
+        {
+            animotext.text = "DO NOT CONFORM";
+        }
+
+        if (num6 == 14)
+        {
+            animotext.text = "COME ON ...";
+        }
+
+        if (num6 == 15)
+        {
+            animotext.text = "KEEP GOING";
+        }
+
+        if (num6 == 16)
+        {
+            animotext.text = "WIN THE CUP";
+        }
+    }
+
+
+}
