@@ -148,7 +148,7 @@ public class GAME4 : MonoBehaviour
         // 16, so with 17 fuente keeps its previous clip.
         anima= UnityEngine.Random.Range(1,18);
         /* Segun cuál sea mayor, resul será el que se empieza a restar */
-        if (num1 > num2)
+        if (num1 >= num2)
         { text.text = string.Empty + num1+"  -  "+num2; resul = num1 - num2; }
         if (num2 > num1)
         { text.text =  string.Empty + num2+"  -  "+num1; resul = num2 - num1; }

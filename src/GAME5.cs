@@ -233,9 +233,9 @@ public class GAME5 : MonoBehaviour
         anima = UnityEngine.Random.Range(1, 18);
 
 
-        // When num1 equals num2, neither branch runs, so resul and the problem text keep their
-        // values from the previous round. num1 ranges from 1 to 20 and num2 from 4 to 9.
-        if (num1 > num2)
+        // The larger number comes first; equal numbers give 0. num1 ranges from 1 to 20 and num2
+        // from 4 to 9.
+        if (num1 >= num2)
         {
             text.text = string.Empty + num1 + "  -  " + num2;
             resul = num1 - num2;

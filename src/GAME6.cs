@@ -197,7 +197,7 @@ public class GAME6 : MonoBehaviour {
 		num6 = Random.Range (1, 5);
 		anima = Random.Range (1, 18);
 
-		if (num1 > num2) {
+		if (num1 >= num2) {
 			text.text = string.Empty + num1 + " - " + num2;
 			resul = num1 - num2;
 
