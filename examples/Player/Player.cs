@@ -66,10 +66,10 @@ public class Player
             new GameObject("character_List");
         }
         script = (MonoBehaviour)host.AddComponent(typeof(GAME).Assembly.GetType(scriptName));
-        foreach (FieldInfo field in script.GetType().GetFields(Fields))
+        foreach (FieldInfo field in script.GetType().GetFields(Fields).Where(Serialized))
         {
             object value = Wire(field, quiz);
-            if (value != null && (field.IsPublic || field.IsDefined(typeof(SerializeField))))
+            if (value != null)
             {
                 field.SetValue(script, value);
             }
@@ -91,6 +91,9 @@ public class Player
         Scene = scene;
         Frame(true);
     }
+
+    /// <summary>Whether the engine keeps the field in the scene: public, or marked SerializeField.</summary>
+    static bool Serialized(FieldInfo field) => field.IsPublic || field.IsDefined(typeof(SerializeField));
 
     /// <summary>The scene object for a reference field, or null for a value the script keeps.</summary>
     object Wire(FieldInfo field, bool quiz)
@@ -145,8 +148,7 @@ public class Player
     {
         string[] parts = setting.Split('=', 2);
         FieldInfo field = script.GetType().GetField(parts[0], Fields);
-        if (parts.Length < 2 || field == null || !(field.IsPublic || field.IsDefined(typeof(SerializeField)))
-            || !(field.FieldType == typeof(int) || field.FieldType == typeof(float)))
+        if (parts.Length < 2 || field == null || !Serialized(field) || !(field.FieldType == typeof(int) || field.FieldType == typeof(float)))
         {
             throw new ArgumentException($"'{setting}': {script.GetType().Name} has no serialized number field of that name.");
         }
