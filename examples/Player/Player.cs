@@ -212,14 +212,15 @@ public class Player
         {
             return;
         }
-        if (Scenes.ContainsKey(next))
+        try
         {
             Load(next, Array.Empty<string>());
         }
-        else
+        catch (ArgumentException unknown)
         {
+            // Load refuses a scene it doesn't have before touching the one now loaded.
             SceneManager.DropRequest();
-            output.AppendLine($"Scene '{next}' couldn't be loaded because it has not been added to the build settings.");
+            output.AppendLine(unknown.Message);
         }
     }
 
