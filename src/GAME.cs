@@ -25,8 +25,8 @@ public class GAME : MonoBehaviour
 	private int num4;
 
 	/// <summary>
-	/// Count of correct answers in the current streak, kept in 0..3: play() folds 4 back to 1, and
-	/// a wrong answer or timeout sets it to 0.
+	/// Count of correct answers in the current streak, kept in 0..3: play() folds 4 back to 1, a
+	/// wrong answer sets it to 0, and a retry after a timeout clears a streak of three.
 	/// </summary>
 	private int awc;
 	private int points;
@@ -145,7 +145,7 @@ public class GAME : MonoBehaviour
 		if (anima == 13 || anima == 14) {
 			fuente.clip = apla7;
 		}
-		if (anima == 15 || anima == 16) {
+		if (anima == 15 || anima == 16 || anima == 17) {
 			fuente.clip = apla8;
 		}
 	}
@@ -199,15 +199,19 @@ public class GAME : MonoBehaviour
 		num4 = Random.Range(1,17);
 		num5 = Random.Range(4, 6);
 		num6 = Random.Range (1, 17);
-		anima = Random.Range (1, 18);
+		// A streak of three keeps the anima of its trick, so that parti2 shows that trick's effect.
+		if (awc != 3) {
+			anima = Random.Range (1, 18);
+		}
 		text.text = string.Empty + num1 + " + " + num2;
 		resul = num1 + num2;
 		// With num3 at least 1, suma2 and suma3 always differ from resul. Example: 7 + 5 = 12,
-		// num3 = 2 gives suma2 = 14, suma3 = 10, suma4 = 15, suma5 = 13.
+		// num3 = 2 gives suma2 = 14, suma3 = 10, suma4 = 15, suma5 = 13. With num3 = 1, suma5 is
+		// resul + 2, clear of suma2; suma4 and suma5 never show together.
 		suma2 = resul + num3;
 		suma3 = resul - num3; 
 		suma4 = suma2 + 1;
-		suma5 = resul + 1;
+		suma5 = resul + 3 - num3;
 	}
 
 	public void parti(){  
@@ -255,8 +259,9 @@ public class GAME : MonoBehaviour
 		}
 	}
 	/// <summary>
-	/// Only effects whose anima case matches are switched; for anima 13..17 no effect is shown, and
-	/// an effect left on from an earlier anima value is not switched off here.
+	/// Only effects whose anima case matches are switched; for anima 13..17 no effect is shown.
+	/// suma() keeps anima through a streak of three, and play() calls this again as the streak
+	/// wraps, so the trick's effect goes off before anima changes.
 	/// </summary>
 	public void parti2(){
 		if (anima == 1) { 
@@ -458,7 +463,8 @@ public class GAME : MonoBehaviour
 
 	/// <summary>
 	/// A correct tap adds to the streak and 50 points, then Start() draws the next question and
-	/// resets the timer; a wrong tap clears streak and score and shows the retry screen.
+	/// resets the timer; a wrong tap clears streak and score, ends the trick's music, and shows the
+	/// retry screen.
 	/// </summary>
 	public void touchbuton(){
 		if (num4 <= 4) {
@@ -472,6 +478,7 @@ public class GAME : MonoBehaviour
 		} else {
 			awc = 0;
 			points = 0;
+			contani = 0;
 			OnPause ();
 		}
 	}
@@ -486,6 +493,7 @@ public class GAME : MonoBehaviour
 		} else {
 			awc = 0;
 			points = 0;
+			contani = 0;
 			OnPause ();
 		}
 	}
@@ -500,6 +508,7 @@ public class GAME : MonoBehaviour
 		} else {
 			awc = 0;
 			points = 0;
+			contani = 0;
 			OnPause ();
 		}
 	}
@@ -514,13 +523,14 @@ public class GAME : MonoBehaviour
 		} else {
 			awc = 0;
 			points = 0;
+			contani = 0;
 			OnPause ();
 		}
 	}
 	
 	/// <summary>
-	/// The trick animation and music play only on the third correct answer; anima 17 has an
-	/// animation but clip1 leaves fuente.clip as it was for that case.
+	/// The trick animation and music play only on the third correct answer; anima 17 shares apla8
+	/// with 15 and 16.
 	/// </summary>
 	public void play(Animator cr7){
 		if ((awc == 3) && anima == 1) {
@@ -628,9 +638,10 @@ public class GAME : MonoBehaviour
 			contani = 1;
 		}
 		// A fourth correct answer wraps the streak to 1 so the ball count and trick cycle repeat
-		// every three answers.
+		// every three answers; parti2 then switches the trick's effect off.
 		if (awc == 4) {
 			awc = awc - 3;
+			parti2 ();
 		}
 	}
 	/// <summary>

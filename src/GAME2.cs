@@ -227,7 +227,7 @@ void clip1()
       }
 
       
-      if (anima>14 && anima<17)
+      if (anima>14 && anima<18)
 
 
       {
@@ -323,8 +323,12 @@ public void suma()
     num6 = Random.Range(1, 5);
 
     // anima is 1..17 (the upper bound of Random.Range on ints is exclusive), one value per trick
-    // in play; clip1 only covers 1..16, so 17 keeps whatever applause clip was set before.
+    // in play; clip1 gives 17 the apla8 of 15 and 16. A streak of three keeps the anima of its
+    // trick, so that parti2 shows that trick's effect.
+    if (awc!=3)
+    {
     anima = Random.Range(1,18);//para las animaciones
+    }
 
 
 text.text = string.Empty + num1 + " + " + num2;
@@ -339,8 +343,9 @@ suma3= resul - num3;
 
 suma4= suma2 + 1;
  
-// suma5 can equal suma2 when num3 is 1, but the two are never shown in the same slot set.
-suma5= resul +1; 
+// suma5 is resul + 1, or resul + 2 when num3 is 1 puts suma2 at resul + 1; suma4 and suma5 are
+// never shown in the same slot set.
+suma5= resul + 3 - num3; 
 
 }
 
@@ -456,7 +461,8 @@ public void parti2()
 
 
 // Effects only show while awc is 3 and are chosen by anima; they are hidden again once awc leaves
-// 3, but only for the effect matching the current anima.
+// 3, but only for the effect matching the current anima, so play calls this as the streak wraps,
+// before suma draws a new anima.
 if (anima==13)
 
    {
@@ -780,7 +786,8 @@ public void OnPause2 ()
     hipoint3.SetActive (true);
   
    
-    // Music is only resumed if the trick streak is active or a trick has been played (contani),
+    // Music is only resumed if the trick streak is active or a trick has been played since the last
+    // wrong answer (contani),
     // matching what OnPause2 paused.
     if (awc==3)
 
@@ -1002,10 +1009,13 @@ if (num4<=4)
 
 else
 {
-    // Any wrong slot ends the streak and the score and freezes the game until OnUnPause.
+    // Any wrong slot ends the streak, the score and the trick's music and freezes the game until
+    // OnUnPause.
     awc=0;//RESPUESTA INCORRECTA CONVIERTE A 0 EL CONTADOR
 
     points=0;
+
+    contani=0;
 
     OnPause();
 
@@ -1047,6 +1057,8 @@ awc++;
 
         points=0;
 
+        contani=0;
+
 OnPause();
 
     }
@@ -1087,6 +1099,8 @@ play(cr7);
      awc=0;//RESPUESTA INCORRECTA CONVIERTE A 0 EL CONTADOR
 
      points=0;
+
+     contani=0;
 OnPause();
 
  }
@@ -1125,6 +1139,8 @@ play(cr7);
      awc=0;//RESPUESTA INCORRECTA CONVIERTE A 0 EL CONTADOR
 
      points=0;
+
+     contani=0;
 
 OnPause();
 
@@ -1319,12 +1335,14 @@ if (awc==3 && anima == 17)
 
 // A fourth correct answer in a row wraps the streak back to 1, so awc stays within 0..3 and the
 // trick fires again on the next third hit; the trick checks above run before this wrap, while awc
-// is still 3.
+// is still 3. parti2 then switches the trick's effect off.
 if (awc==4)
 
 {
 
     awc=awc-3;
+
+    parti2();
 
 }
 

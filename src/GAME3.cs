@@ -86,8 +86,8 @@ public class GAME3 : MonoBehaviour
         balon3.SetActive(false);
 
 
-        // This rolls a new question, which also rerolls anima. Any caller that needs the old
-        // anima, such as play, must run before this.
+        // This rolls a new question, which also rerolls anima unless the streak is at three. Any
+        // caller that needs the old anima, such as play, must run before this.
         suma();
 
         clip1();
@@ -98,7 +98,7 @@ public class GAME3 : MonoBehaviour
 
     /// <summary>
     /// Picks the applause clip by anima, two values per clip: 1-2 plays apla1 and 15-16 plays
-    /// apla8. anima 17 matches no range, so the clip from the previous question stays assigned.
+    /// apla8; anima 17 plays apla8 too.
     /// </summary>
     void clip1 ()
 	{
@@ -125,7 +125,7 @@ public class GAME3 : MonoBehaviour
         if (anima > 12 && anima < 15)
             fuente.clip = apla7;
 
-        if (anima > 14 && anima < 17)
+        if (anima > 14 && anima < 18)
             fuente.clip = apla8;
 
     }//cierre de funcion
@@ -198,17 +198,21 @@ void Update ()
 
         num6 = Random.Range(1, 17);
 
-        anima = Random.Range(1, 18);
+        // A streak of three keeps the anima of its trick, so that parti2 shows that trick's effect.
+        if (awc != 3) {
+            anima = Random.Range(1, 18);
+        }
 
         text.text = "" + num1 + " + " + num2;
         
 		// Example: 12 + 7 with num3 = 2 gives resul 19, suma2 21, suma3 17, suma4 22 and suma5 20.
-		// num3 is at least 1, so no wrong choice can equal resul.
+		// num3 is at least 1, so no wrong choice can equal resul. With num3 = 1, suma5 is resul + 2,
+		// clear of suma2; suma4 and suma5 never show together.
 		resul = num1 + num2;
 		suma2 = resul + num3;
 		suma3 = resul - num3;
 		suma4 = suma2 + 1;
-		suma5 = resul + 1;
+		suma5 = resul + 3 - num3;
 
     } //cierre de suma
 
@@ -277,7 +281,8 @@ void Update ()
     /// <summary>
     /// Trick effects show only while awc is 3, chosen by the same anima that picked the animation
     /// in play. anima values with no branch here (3-7) have no effect object. p_X2 is driven by
-    /// both anima 2 and anima 10.
+    /// both anima 2 and anima 10. play calls this again as the streak wraps, so the trick's effect
+    /// goes off before suma draws a new anima.
     /// </summary>
     public void parti2()
     {
@@ -570,10 +575,10 @@ void Update ()
     public void touchbuton() {
 
         // awc is raised before play so play sees the third correct answer. play also runs before
-        // Start, so it uses the anima of the question just answered. A wrong pick resets both the
-        // streak and points.
+        // Start, so it uses the anima of the question just answered. A wrong pick resets the streak,
+        // points and the trick's music.
         if ( num4 <= 4 ) { awc = awc + 1; play(cr7); points = points + 50; highscore(); Start(); numon = 1; }
-        else { awc = 0;  points = 0; OnPause(); } 
+        else { awc = 0;  points = 0; contani = 0; OnPause(); } 
 
 	} //cierre de funcion
 
@@ -581,7 +586,7 @@ void Update ()
     {
 
         if (num4 > 4 && num4 <= 8) { awc = awc + 1; play(cr7); points = points + 50; highscore(); Start(); numon = 1; }
-        else { awc = 0;  points = 0;  OnPause(); }
+        else { awc = 0;  points = 0;  contani = 0;  OnPause(); }
 
     } //cierre de funcion
 
@@ -589,7 +594,7 @@ void Update ()
     {
 
         if (num4 > 8 && num4 <= 12) { awc = awc + 1; play(cr7); points = points + 50; highscore(); Start(); numon = 1; }
-        else { awc = 0;  points = 0; OnPause(); }
+        else { awc = 0;  points = 0; contani = 0; OnPause(); }
 
     }
 
@@ -597,7 +602,7 @@ void Update ()
     {
 
         if (num4 > 12 && num4 <= 16) { awc = awc + 1; play(cr7); points = points + 50; highscore(); Start(); numon = 1; }
-        else { awc = 0;  points = 0; OnPause(); }
+        else { awc = 0;  points = 0; contani = 0; OnPause(); }
 
     } //cierre de funcion
 
@@ -743,9 +748,10 @@ void Update ()
         }
 
         // A fourth correct answer wraps the streak back to 1, so tricks repeat on every third
-        // answer in a row.
+        // answer in a row; parti2 then switches the trick's effect off.
         if (awc == 4) {
             awc = awc - 3;
+            parti2();
         }
 
 } //cierre de funcion

@@ -80,7 +80,7 @@ public class GAME4 : MonoBehaviour
         if(anima>12 && anima<15){
             fuente.clip=apla7;
         }
-        if(anima>14 && anima<17){
+        if(anima>14 && anima<18){
             fuente.clip=apla8;
         }
     }
@@ -144,9 +144,11 @@ public class GAME4 : MonoBehaviour
         num4 = UnityEngine.Random.Range(1, 17);
         num5 = UnityEngine.Random.Range(4, 6);
         num6= UnityEngine.Random.Range(1,5);
-        // anima is 1 to 17, one value per celebration in play. clip1 assigns a clip only for 1 to
-        // 16, so with 17 fuente keeps its previous clip.
-        anima= UnityEngine.Random.Range(1,18);
+        // anima is 1 to 17, one value per celebration in play; clip1 gives 17 the apla8 of 15 and
+        // 16. A streak of three keeps the anima of its celebration, so that parti2 shows its effect.
+        if(awc!=3){
+            anima= UnityEngine.Random.Range(1,18);
+        }
         /* Segun cuál sea mayor, resul será el que se empieza a restar */
         if (num1 >= num2)
         { text.text = string.Empty + num1+"  -  "+num2; resul = num1 - num2; }
@@ -156,7 +158,8 @@ public class GAME4 : MonoBehaviour
             suma2 = resul + num3;
         suma3 = resul - num3;
         suma4 = suma2 + 1;
-        suma5 = resul + 1;
+        // With num3 1, suma5 is resul + 2, clear of suma2; suma4 and suma5 never show together.
+        suma5 = resul + 3 - num3;
     }
     /* Esta función es de las partículas, si aciertas todas, entra la partícula */
     public void parti()
@@ -211,8 +214,8 @@ public class GAME4 : MonoBehaviour
     /* Función de partículas, según la animación, al acertar tres balones entran partículas*/
     public void parti2()
     {
-        // Each effect is switched only while anima matches it. An effect turned on in an earlier
-        // round keeps its state until its own anima comes up again.
+        // Each effect is switched only while anima matches it, so play calls this again as the
+        // streak wraps, to switch the celebration's effect off before resta draws a new anima.
         if(anima==2){
         if (awc == 3)
         { partiblue.SetActive(true); }
@@ -336,8 +339,8 @@ public class GAME4 : MonoBehaviour
         second.SetActive(true);
         hipoint2.SetActive(true);
         hipoint3.SetActive(true);
-        // The music resumes only during a celebrated streak or after any animation has played,
-        // because contani stays 1 once set.
+        // The music resumes only during a celebrated streak or after an animation has played since
+        // the last wrong answer, which sets contani back to 0.
         if (awc==3)
         {fuente2.Play();}
         if(awc==0){
@@ -451,9 +454,11 @@ public class GAME4 : MonoBehaviour
         }
         else
         {   /* Se ponen a 0 os puntos y muestra el resultado */
-            // A wrong button ends the streak and the score, but hipoint is kept.
+            // A wrong button ends the streak, the score and the celebration's music, but hipoint is
+            // kept.
             awc=0;
             points=0;
+            contani=0;
             OnPause();
 		}
     }
@@ -475,6 +480,7 @@ public class GAME4 : MonoBehaviour
         {
             awc = 0;
             points = 0;
+            contani = 0;
             OnPause();
                 
 			}	   
@@ -495,6 +501,7 @@ public class GAME4 : MonoBehaviour
         {
             awc = 0;
             points = 0;
+            contani = 0;
             OnPause();
 
         }
@@ -516,6 +523,7 @@ public class GAME4 : MonoBehaviour
         {
             awc = 0;
             points = 0;
+            contani = 0;
             OnPause();
             
 		}
@@ -646,9 +654,10 @@ public class GAME4 : MonoBehaviour
          
          
         // play sees the fourth hit as awc 4 and folds it back to 1, so the hit counter cycles 1,
-        // 2, 3 and every third hit triggers a celebration.
+        // 2, 3 and every third hit triggers a celebration; parti2 then switches its effect off.
         if(awc==4){
             awc=awc-3;
+            parti2();
         }
         
         

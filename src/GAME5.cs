@@ -127,7 +127,7 @@ public class GAME5 : MonoBehaviour
 
     private void clip1()
     {
-        // anima 17 matches none of these ranges, so fuente keeps whichever clip was set last.
+        // anima 17 shares apla8 with 15 and 16.
         if (anima > 0 && anima < 3)
         {
             fuente.clip = apla1;
@@ -163,7 +163,7 @@ public class GAME5 : MonoBehaviour
             fuente.clip = apla7;
         }
 
-        if (anima > 14 && anima < 17)
+        if (anima > 14 && anima < 18)
         {
             fuente.clip = apla8;
         }
@@ -229,8 +229,12 @@ public class GAME5 : MonoBehaviour
         // num6 is drawn from 1 to 4, so animos only ever shows the first four messages.
         num6 = UnityEngine.Random.Range(1, 5);
         // anima is drawn from 1 to 17, and the same value selects the trick animation, the
-        // applause clip and the trick particles.
-        anima = UnityEngine.Random.Range(1, 18);
+        // applause clip and the trick particles. A streak of three keeps the anima of its trick, so
+        // that parti2 shows that trick's particles.
+        if (awc != 3)
+        {
+            anima = UnityEngine.Random.Range(1, 18);
+        }
 
 
         // The larger number comes first; equal numbers give 0. num1 ranges from 1 to 20 and num2
@@ -247,11 +251,12 @@ public class GAME5 : MonoBehaviour
         }
 
         // The wrong answers are built near the right one. For example, resul 7 with num3 2 gives
-        // 9, 5, 10 and 8. suma3 can go below zero when resul is smaller than num3.
+        // 9, 5, 10 and 8. suma3 can go below zero when resul is smaller than num3. With num3 1,
+        // suma5 is resul + 2, clear of suma2; suma4 and suma5 never show together.
         suma2 = resul + num3;
         suma3 = resul - num3;
         suma4 = suma2 + 1;
-        suma5 = resul + 1;
+        suma5 = resul + 3 - num3;
     }
 
     public void parti()
@@ -327,9 +332,9 @@ public class GAME5 : MonoBehaviour
 
     public void parti2()
     {
-        // Only anima from 3 to 14 have trick particles. An effect switches off only when the same
-        // anima comes up again with awc below 3, so an effect from an earlier trick can stay
-        // active.
+        // Only anima from 3 to 14 have trick particles. An effect switches off only while its own
+        // anima is current with awc below 3, so play calls this again as the streak wraps, before
+        // resta draws a new anima.
         if (anima == 3)
         {
             if (awc == 3)
@@ -537,7 +542,7 @@ public class GAME5 : MonoBehaviour
         {
             fuente2.Pause();
         }
-        // contani is set to 1 by the first trick and never cleared, so from then on the domi track
+        // contani is set to 1 by a trick and cleared by a wrong answer, so until then the domi track
         // resumes on every unpause.
         if (contani == 1)
         {
@@ -666,9 +671,11 @@ public class GAME5 : MonoBehaviour
         }
         else
         {
-            // A wrong button resets both the streak and the score, then pauses like a timeout.
+            // A wrong button resets the streak, the score and the trick's music, then pauses like a
+            // timeout.
             awc = 0;
             points = 0;
+            contani = 0;
             OnPause();
         }
     }
@@ -690,6 +697,7 @@ public class GAME5 : MonoBehaviour
         {
             awc = 0;
             points = 0;
+            contani = 0;
             OnPause();
         }
     }
@@ -711,6 +719,7 @@ public class GAME5 : MonoBehaviour
         {
             awc = 0;
             points = 0;
+            contani = 0;
             OnPause();
         }
     }
@@ -732,6 +741,7 @@ public class GAME5 : MonoBehaviour
         {
             awc = 0;
             points = 0;
+            contani = 0;
             OnPause();
         }
     }
@@ -880,10 +890,11 @@ public class GAME5 : MonoBehaviour
         }
 
         // After a full streak, a fourth right answer brings awc back to 1, so the streak restarts
-        // at one balloon rather than zero.
+        // at one balloon rather than zero; parti2 then switches the trick's particles off.
         if (awc == 4)
         {
             awc = awc - 3;
+            parti2();
         }
     }
 

@@ -100,8 +100,8 @@ public class GAME6 : MonoBehaviour {
 	}
 		
 	/// <summary>
-	/// Each clip covers two anima values; for example, 5 and 6 give apla3. An anima of 17 matches
-	/// no range, so fuente keeps the clip it already had.
+	/// Each clip covers two anima values; for example, 5 and 6 give apla3. An anima of 17 gives
+	/// apla8 too.
 	/// </summary>
 	void clip1(){
 
@@ -126,7 +126,7 @@ public class GAME6 : MonoBehaviour {
 		if (anima > 12 && anima < 15) {
 			fuente.clip = apla7;
 		}
-		if (anima > 14 && anima < 17) {
+		if (anima > 14 && anima < 18) {
 			fuente.clip = apla8;
 		}
 	}
@@ -195,7 +195,10 @@ public class GAME6 : MonoBehaviour {
 		num4 = Random.Range (1, 17);
 		num5 = Random.Range (4, 6);
 		num6 = Random.Range (1, 5);
-		anima = Random.Range (1, 18);
+		// A streak of three keeps the anima of its trick, so that parti2 shows that trick's effect.
+		if (awc != 3) {
+			anima = Random.Range (1, 18);
+		}
 
 		if (num1 >= num2) {
 			text.text = string.Empty + num1 + " - " + num2;
@@ -208,11 +211,12 @@ public class GAME6 : MonoBehaviour {
 
 		}
 		// The wrong answers are offsets of resul, so they stay near it. With num3 of 1 or 2, suma3
-		// can be below zero when resul is small.
+		// can be below zero when resul is small. With num3 1, suma5 is resul + 2, clear of suma2;
+		// suma4 and suma5 never show together.
 		suma2 = resul + num3;
 		suma3 = resul - num3;
 		suma4 = suma2 + 1;
-		suma5 = resul + 1;
+		suma5 = resul + 3 - num3;
 	}
 
 	public void parti(){
@@ -277,7 +281,8 @@ public class GAME6 : MonoBehaviour {
 		
 	/// <summary>
 	/// Only the effect tied to the current anima is switched. Effects for other anima values stay
-	/// as they were left. p_X2 is shared by anima 6 and 15.
+	/// as they were left, so play calls this again as the streak wraps, before resta draws a new
+	/// anima. p_X2 is shared by anima 6 and 15.
 	/// </summary>
 	public void parti2(){
 
@@ -531,7 +536,7 @@ public class GAME6 : MonoBehaviour {
 	/// <summary>
 	/// A right answer raises awc before play runs, so the third correct answer in a row reaches
 	/// play with awc 3. Start then gives a new question and resets the timer. A wrong answer clears
-	/// the streak and the score and shows the timeout panel.
+	/// the streak, the score and the trick's music and shows the timeout panel.
 	/// </summary>
 	public void touchbuton(){
 		
@@ -546,6 +551,7 @@ public class GAME6 : MonoBehaviour {
 		} else {
 			awc = 0;
 			points = 0;
+			contani = 0;
 			OnPause ();
 		}
 	}
@@ -561,6 +567,7 @@ public class GAME6 : MonoBehaviour {
 		} else {
 			awc = 0;
 			points = 0;
+			contani = 0;
 			OnPause ();
 
 		}
@@ -577,6 +584,7 @@ public class GAME6 : MonoBehaviour {
 		} else {
 			awc = 0;
 			points = 0;
+			contani = 0;
 			OnPause ();
 
 		}
@@ -593,6 +601,7 @@ public class GAME6 : MonoBehaviour {
 		} else {
 			awc = 0;
 			points = 0;
+			contani = 0;
 			OnPause ();
 
 		}
@@ -723,9 +732,11 @@ public class GAME6 : MonoBehaviour {
 			contani = 1;
 		}
 
-		// A fourth correct answer wraps the streak back to 1, so awc keeps cycling through 1 to 3.
+		// A fourth correct answer wraps the streak back to 1, so awc keeps cycling through 1 to 3;
+		// parti2 then switches the trick's effect off.
 		if (awc == 4) {
 			awc = awc - 3;
+			parti2 ();
 		}
 
 	} 

@@ -137,7 +137,7 @@ using UnityEngine.UI;
     	{
 	      fuente.clip = apla7;
 	    }
-	    if(anima>14 && anima<17)
+	    if(anima>14 && anima<18)
     	{
 	      fuente.clip = apla8;
 	    }
@@ -191,13 +191,17 @@ using UnityEngine.UI;
 		num4 = Random.Range(1,17);
 		num5 = Random.Range(4,6);
 		num6 = Random.Range(1,17);
-		anima = Random.Range(1,18);
+		// A streak of three keeps the anima of its trick, so that parti2 shows that trick's effect.
+		if(awc != 3)
+		{
+		  anima = Random.Range(1,18);
+		}
 		text.text= ""+ num1 + "  *  " + num2;
 		resul = num1*num2;
 		suma2 = resul + num3;
 		suma3 = resul - num3;
 		suma4 = suma2 + 1;
-		suma5 = resul + 1;
+		suma5 = resul + 3 - num3;
 	}
 	  	public void parti()
   {
@@ -551,6 +555,7 @@ using UnityEngine.UI;
 	   {
 	     awc = 0;
 	     points = 0;
+	     contani = 0;
 	     OnPause();
 	   }
 	}
@@ -572,6 +577,7 @@ using UnityEngine.UI;
 	   {
 	     awc = 0;
 	     points = 0;
+	     contani = 0;
 	     OnPause();
 	   }
 	}
@@ -593,6 +599,7 @@ using UnityEngine.UI;
 	   {
 	     awc = 0;
 	     points = 0;
+	     contani = 0;
 	     OnPause();
 	   }
 	}
@@ -614,6 +621,7 @@ using UnityEngine.UI;
 	   {
 	     awc = 0;
 	     points = 0;
+	     contani = 0;
 	     OnPause();
 	   }
 	}
@@ -742,6 +750,7 @@ using UnityEngine.UI;
       if(awc==4)
 	  {
 		awc = awc -3;
+		parti2();
 	  }
 	}
 

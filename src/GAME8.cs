@@ -35,8 +35,7 @@ public class GAME8 : MonoBehaviour
     }
 
    /// <summary>
-   /// Maps anima to a cheer clip in pairs: 1-2 apla1 up to 15-16 apla8. anima 17 matches no range,
-   /// so fuente keeps its previous clip.
+   /// Maps anima to a cheer clip in pairs: 1-2 apla1 up to 15-16 apla8, and 17 apla8 too.
    /// </summary>
    void clip1()
     {
@@ -68,7 +67,7 @@ public class GAME8 : MonoBehaviour
        {
            fuente.clip=apla7;
        }
-        if(anima>14 && anima<17)
+        if(anima>14 && anima<18)
        {
            fuente.clip=apla8;
        }
@@ -132,17 +131,20 @@ public class GAME8 : MonoBehaviour
         num4=Random.Range(1,17);
         num5=Random.Range(4,6);
         num6=Random.Range(1,17);
+        // A streak of three keeps the anima of its trick, so that parti2 shows that trick's effect.
+        if(awc!=3){
          anima=Random.Range(1,18);
+        }
          
         text.text = string.Empty + num1 + "  *  " + num2;
         // Distractors are derived from the product. Example: 5*7 gives resul 35, num3 2, suma2 37,
-        // suma3 33, suma4 38, suma5 36. With num3 1, suma5 equals suma2, so two buttons can show
-        // the same wrong number.
+        // suma3 33, suma4 38, suma5 36. With num3 1, suma5 is resul + 2, clear of suma2; suma4 and
+        // suma5 never show together.
         resul=num1*num2;
         suma2=resul+num3;
         suma3=resul-num3;
         suma4=suma2+1;
-        suma5=resul+1;
+        suma5=resul+3-num3;
         
     }
     /// <summary>
@@ -541,6 +543,7 @@ public class GAME8 : MonoBehaviour
     else{
      awc=0;
      points=0;
+     contani=0;
      OnPause();
     }
   }
@@ -558,6 +561,7 @@ public class GAME8 : MonoBehaviour
     else{
      awc=0;
      points=0;
+     contani=0;
      OnPause();
     }
   }
@@ -576,6 +580,7 @@ public class GAME8 : MonoBehaviour
     else{
      awc=0;
      points=0;
+     contani=0;
      OnPause();
     }
   }
@@ -594,6 +599,7 @@ public class GAME8 : MonoBehaviour
     else{
      awc=0;
      points=0;
+     contani=0;
      OnPause();
     }
   }
@@ -720,6 +726,7 @@ public class GAME8 : MonoBehaviour
     }
     if(awc==4){
         awc=awc-3;
+        parti2();
     }
   }
 

@@ -119,7 +119,7 @@ public class GAME9 : MonoBehaviour
 
     /// <summary>
     /// Picks the applause clip from anima in pairs: 1-2 gives apla1, 3-4 gives apla2, up to 15-16
-    /// giving apla8. When anima is 17, no branch matches and fuente keeps its previous clip.
+    /// giving apla8, and 17 giving apla8 too.
     /// </summary>
     void clip1()
     {
@@ -151,7 +151,7 @@ public class GAME9 : MonoBehaviour
         {
             fuente.clip = apla7;
         }
-        if (anima > 14 && anima < 17)
+        if (anima > 14 && anima < 18)
         {
             fuente.clip = apla8;
         }
@@ -215,15 +215,20 @@ public class GAME9 : MonoBehaviour
         num4 = Random.Range(1, 17);
         num5 = Random.Range(4, 6);
         num6 = Random.Range(1, 17);
-        anima = Random.Range(1, 18);
+        // A streak of three keeps the anima of its trick, so that parti2 shows that trick's effect.
+        if (awc != 3)
+        {
+            anima = Random.Range(1, 18);
+        }
         text.text = string.Empty + num1 + "  *  " + num2;
         // For example, 8 * 6 gives resul 48. With num3 = 2, that makes suma2 50, suma3 46, suma4
-        // 51 and suma5 49. Every distractor differs from resul because num3 is at least 1.
+        // 51 and suma5 49. Every distractor differs from resul because num3 is at least 1. With
+        // num3 = 1, suma5 is resul + 2, clear of suma2; suma4 and suma5 never show together.
         resul = num1 * num2;
         suma2 = resul + num3;
         suma3 = resul - num3;
         suma4 = suma2 + 1;
-        suma5 = resul + 1;
+        suma5 = resul + 3 - num3;
 
     }
 
@@ -307,8 +312,8 @@ public class GAME9 : MonoBehaviour
 
     public void parti2()
     {
-        // The effect objects toggle only for the current anima. If anima has moved to a new value,
-        // an effect left active under the old value is not turned off here.
+        // The effect objects toggle only for the current anima, so play calls this again as the
+        // streak wraps, to turn the trick's effect off before multi() draws a new anima.
         if (anima == 7)  // true = x3 ; false =  x3 en pausa 
         {
             
@@ -635,9 +640,11 @@ public class GAME9 : MonoBehaviour
         }
         else
         {
-            // A wrong answer clears both the streak and the score, then shows the pause image.
+            // A wrong answer clears the streak, the score and the trick's music, then shows the
+            // pause image.
             awc = 0;
             points = 0;
+            contani = 0;
             OnPause();
         }
     }
@@ -656,6 +663,7 @@ public class GAME9 : MonoBehaviour
         {
             awc = 0;
             points = 0;
+            contani = 0;
             OnPause();
         }
     }
@@ -674,6 +682,7 @@ public class GAME9 : MonoBehaviour
         {
             awc = 0;
             points = 0;
+            contani = 0;
             OnPause();
         }
     }
@@ -692,6 +701,7 @@ public class GAME9 : MonoBehaviour
         {
             awc = 0;
             points = 0;
+            contani = 0;
             OnPause();
         }
     }
@@ -823,10 +833,11 @@ public class GAME9 : MonoBehaviour
             contani = 1;
         }
         // A fourth correct answer wraps the streak from 4 back to 1, which starts a new set of
-        // three.
+        // three; parti2 then turns the trick's effect off.
         if (awc == 4)
         {
             awc = awc - 3;
+            parti2();
         }
     }
 

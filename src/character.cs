@@ -101,11 +101,11 @@ public class character : MonoBehaviour
             charobj.transform.SetParent(GameObject.Find("character_List").transform);
             characterList.Add(charobj);
             charobj.SetActive(false);
-            // This runs on every pass of the loop. It re-activates the already added
-            // characterList[index], so index must be less than or equal to the number of prefabs.
-            characterList[index].SetActive(true);
             
         }
+        // Once every character is in the list, the one at index shows, so index must be less than
+        // the number of prefabs.
+        characterList[index].SetActive(true);
         print("contaaaaaaaa :" + conta);
     }
 
@@ -142,10 +142,12 @@ public class character : MonoBehaviour
         characterList[index].SetActive(false);
         if (index == 0)
         {
-            // Moving back from 0 goes to the last index and still calls cr7(). Update() then picks
-            // the panel that matches the new index on the following frame.
+            // Moving back from 0 goes to the last index, whose panel is messi().
             index = characterList.Count - 1;
-            cr7();
+            if (index == 2)
+            {
+                messi();
+            }
         }
         else
         {

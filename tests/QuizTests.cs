@@ -31,6 +31,7 @@ public class QuizTests
         Assert.True(a >= b || op != '-', "the larger number comes first");
         int[] right = Enumerable.Range(0, 4).Where(i => screen.Number(Answers[i]) == answer).ToArray();
         Assert.Single(right);
+        Assert.Equal(4, Answers.Select(a => screen[a]).Distinct().Count());
         Assert.NotEmpty(screen["animotext"]);
         return (Buttons[right[0]], Buttons[(right[0] + 1) % 4]);
     }
@@ -53,7 +54,11 @@ public class QuizTests
         Assert.True(screen.Playing("fuente3"));
         Assert.Equal(seconds - 1, screen.Number("timertext"));
         Assert.False(screen.Paused);
-        Work(screen, op);
+        // Enough questions that every layout of the answers comes up.
+        for (int i = 0; i < 24; i++)
+        {
+            screen = Tap(player, Work(screen, op).right);
+        }
     }
 
     [Theory, MemberData(nameof(Levels))]
@@ -130,18 +135,28 @@ public class QuizTests
             Assert.Equal("-", screen["animator"]);
         }
 
-        screen = Tap(player, Work(screen, op).right);
+        // Several tricks in a row, so that most of the tricks that light an effect come up.
+        for (int trick = 0; trick < 8; trick++)
+        {
+            screen = Tap(player, Work(screen, op).right);
 
-        Assert.Contains(screen["animator"], Tricks);
-        Assert.True(screen.Playing("fuente") && screen.Playing("fuente2"));
-        Assert.True(screen.Shown("particule3") && screen.Shown("balon3"));
-        Assert.Equal(seconds - 1, screen.Number("timertext"));
+            int anima = Array.IndexOf(Tricks, screen["animator"]) + 1;
+            Assert.True(anima > 0, screen["animator"]);
+            // The applause clips go two tricks to a clip, apla1 to apla8; the last trick takes apla8.
+            Assert.Contains($"fuente (apla{Math.Min(8, (anima + 1) / 2)})", screen["playing"].Split(", "));
+            Assert.True(screen.Playing("fuente2"));
+            Assert.True(screen.Shown("particule3") && screen.Shown("balon3"));
+            Assert.Equal(seconds - 1, screen.Number("timertext"));
 
-        screen = Tap(player, Work(screen, op).right);
+            screen = Tap(player, Work(screen, op).right);
 
-        Assert.True(screen.Shown("balon1"));
-        Assert.False(screen.Shown("balon2") || screen.Shown("particule3"));
-        Assert.Equal("200", screen["pointext"]);
+            Assert.True(screen.Shown("balon1"));
+            Assert.False(screen.Shown("balon2") || screen.Shown("particule3"));
+            Assert.DoesNotContain(screen["shown"].Split(", "), o => o.StartsWith("p_") || o.StartsWith("parti") && !o.StartsWith("particule"));
+            Assert.Equal($"{200 + 150 * trick}", screen["pointext"]);
+
+            screen = Tap(player, Work(screen, op).right);
+        }
     }
 
     [Theory, MemberData(nameof(Levels))]
@@ -162,7 +177,10 @@ public class QuizTests
         Assert.Equal("0", screen["pointext"]);
         Assert.Equal("150", screen["hipointext"]);
 
-        screen = Tap(player, Work(Tap(player, "OnUnPause"), op).right);
+        screen = Tap(player, "OnUnPause");
+        Assert.False(screen.Playing("fuente2"));
+
+        screen = Tap(player, Work(screen, op).right);
         Assert.Equal("50", screen["pointext"]);
         Assert.Equal("150", screen["hipointext"]);
         Assert.Equal(seconds - 1, screen.Number("timertext"));

@@ -62,6 +62,12 @@ public class SceneTests
         AssertShowsCharacter(new Screen(player.Do("Previous")), 1);
     }
 
+    [Fact]
+    public void StartsOnTheCharacterSetInTheInspector()
+    {
+        AssertShowsCharacter(new Screen(new Player("character_select", "index=2").Screen()), 2);
+    }
+
     [Theory]
     [InlineData("cleancr7", 0)]
     [InlineData("cleanalex", 1)]

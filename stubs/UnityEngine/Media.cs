@@ -13,7 +13,21 @@ namespace UnityEngine
 
     public sealed class AudioSource : Behaviour
     {
-        public AudioClip clip { get; set; }
+        AudioClip current;
+
+        /// <summary>A different clip stops the one playing, as in the engine.</summary>
+        public AudioClip clip
+        {
+            get => current;
+            set
+            {
+                if (value != current)
+                {
+                    isPlaying = false;
+                }
+                current = value;
+            }
+        }
 
         public bool isPlaying { get; private set; }
 
