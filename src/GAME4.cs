@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 									/// <summary>
-									/// Scoring. Este código es un poco complicado, voy a ir explicando poco a poco.
+									/// Este código es un poco complicado, voy a ir explicando poco a poco.
 									/// </summary>
 
 public class GAME4 : MonoBehaviour 

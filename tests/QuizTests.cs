@@ -1,6 +1,6 @@
 using System.Text.RegularExpressions;
 
-/// <summary>Jobs 1-7: the nine quiz levels, played through the Player's scenes.</summary>
+/// <summary>The nine quiz levels, played through the Player's scenes.</summary>
 public class QuizTests
 {
     public static TheoryData<string, char, int> Levels => new TheoryData<string, char, int>

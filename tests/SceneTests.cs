@@ -1,7 +1,7 @@
 using System.Globalization;
 using System.Text.RegularExpressions;
 
-/// <summary>Jobs 8-13: character select, menu, fill bar and orbiting camera, through the Player's scenes.</summary>
+/// <summary>Character select, menu, fill bar and orbiting camera, through the Player's scenes.</summary>
 public class SceneTests
 {
     /// <summary>Each character's clone, button, name object, first bar and the values its bars count to.</summary>
